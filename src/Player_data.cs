@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Reads a UI text every frame and logs it.
+/// </summary>
+public class Player_data : MonoBehaviour
+{    
+    string str;
+    public Text tf;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {   str=tf.text;
+        Debug.Log(str);
+    }
+    public void Save(){
+        // No separator before the file name, so it joins directly onto the data folder path.
+        string path=Application.persistentDataPath + "load.data";
+      
+    }
+     
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class RobotAnimationContro : MonoBehaviour
+{
+
+    private Animator anim;
+    private string currentState;
+    private float ftime;
+    // Start is called before the first frame update
+    void Start()
+    {
+        anim = GetComponent<Animator>();
+    }
+    private void changeAnimationState(string newState){
+        // Asking for the current state again plays unarmed_idle instead. A held key therefore
+        // alternates between the move and idle every frame.
+        if(currentState == newState)
+        {
+            anim.Play("unarmed_idle");
+            currentState = "unarmed_idle";
+            return;
+        }
+
+        ftime = Time.fixedDeltaTime;
+        anim.Play(newState);
+        currentState = newState;
+    }
+    // Update is called once per frame
+    void Update()
+    {
+        // Keys are checked in order, so a later key held in the same frame overrides an earlier
+        // one.
+        if (Input.GetKey(KeyCode.R)){
+            changeAnimationState("Run");
+        }
+        if (Input.GetKey(KeyCode.F)){
+            changeAnimationState("Spinkick");
+        }
+        if (Input.GetKey(KeyCode.D)){
+            changeAnimationState("DamageDown");
+        }
+        if (Input.GetKey(KeyCode.I)){
+            changeAnimationState("unarmed_idle");
+        }
+    }
+
+}
