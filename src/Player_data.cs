@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -20,9 +21,8 @@ public class Player_data : MonoBehaviour
         Debug.Log(str);
     }
     public void Save(){
-        // No separator before the file name, so it joins directly onto the data folder path.
-        string path=Application.persistentDataPath + "load.data";
-      
+        string path=Application.persistentDataPath + "/load.data";
+        File.WriteAllText(path,str);
     }
      
 }
