@@ -16,13 +16,14 @@ namespace UnityEngine
         internal static readonly List<(Object target, float time)> destroys = new List<(Object, float)>();
         internal static readonly List<(MonoBehaviour owner, string method, float time)> invokes = new List<(MonoBehaviour, string, float)>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
+        static double clock;
 
         /// <summary>Runs one frame of dt seconds: Start, Update, coroutines, Invoke, then Destroy and scene loads.</summary>
-        public static void Step(float dt = 0.02f)
+        public static void Step(double dt = 0.02)
         {
-            Time.deltaTime = dt;
-            Time.time += dt;
-            Time.fixedTime = Time.time;
+            Time.deltaTime = (float)dt;
+            clock += dt;
+            Time.time = Time.fixedTime = (float)clock;
             List<MonoBehaviour> live = Running().ToList();
             foreach (MonoBehaviour m in live.Where(m => !m.started))
             {
@@ -50,9 +51,9 @@ namespace UnityEngine
         }
 
         /// <summary>Runs frames of dt seconds until the given seconds of game time have passed.</summary>
-        public static void Run(float seconds, float dt = 0.02f)
+        public static void Run(double seconds, double dt = 0.02)
         {
-            for (float end = Time.time + seconds - dt / 2; Time.time < end;) Step(dt);
+            for (double end = clock + seconds - dt / 2; clock < end;) Step(dt);
         }
 
         /// <summary>Clears every object, Time, Input and the scene between runs.</summary>
@@ -62,7 +63,7 @@ namespace UnityEngine
             destroys.Clear();
             invokes.Clear();
             coroutines.Clear();
-            Time.time = Time.fixedTime = Time.deltaTime = 0;
+            clock = Time.time = Time.fixedTime = Time.deltaTime = 0;
             Input.Clear();
             SceneManager.Clear();
             Application.persistentDataPath = Directory.GetCurrentDirectory();
