@@ -28,6 +28,17 @@ public abstract class GameTest : IDisposable
         return new GameObject(typeof(T).Name) { tag = tag }.AddComponent<T>();
     }
 
+    /// <summary>A prefab: kept on an inactive shelf, so only its copies run.</summary>
+    protected static T Prefab<T>(T component) where T : Component
+    {
+        var shelf = new GameObject("prefabs");
+        shelf.SetActive(false);
+        component.transform.SetParent(shelf.transform);
+        return component;
+    }
+
+    protected static GameObject[] Tagged(string tag) => GameObject.FindGameObjectsWithTag(tag);
+
     protected static int[] SavedArray(string file = "player.fun")
     {
         using FileStream fs = File.OpenRead(Path.Combine(Application.persistentDataPath, file));
