@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Tracks hold-to-fire from the pointer events; while held it logs every frame.
+/// Tracks hold-to-fire from the pointer events; while held it logs every 0.2 seconds.
 /// </summary>
 public class KeepFiring : MonoBehaviour
 {
@@ -22,9 +22,8 @@ public class KeepFiring : MonoBehaviour
     }
     void invokeFireFalse()
     {
-        // isfiring is set true here, so it stays true until pointerUp; the delayed invokeFire call
-        // also sets it true.
-        isfiring = true;
+        // Fires once, then waits for the delayed invokeFire call to set isfiring again.
+        isfiring = false;
         if (!stopfiring)
         {
             Invoke("invokeFire", 0.2f);
