@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force, Impulse }
+    public enum ForceMode { Force }
 
     public class Rigidbody : Component
     {
@@ -13,7 +13,7 @@ namespace UnityEngine
 
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
-            velocity += force * (mode == ForceMode.Force ? Time.fixedDeltaTime : 1) / mass;
+            velocity += force * Time.fixedDeltaTime / mass;
         }
         public void AddForce(float x, float y, float z) => AddForce(new Vector3(x, y, z));
     }
