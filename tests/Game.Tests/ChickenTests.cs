@@ -203,15 +203,13 @@ public class ChickenTests : GameTest
         }
         Assert.Equal(4, Tagged("bullet").Length);
         Assert.Equal(Quaternion.Euler(0, 0, 10 * 320 % 360).z, spinner.transform.rotation.z, 3);
-        Assert.Equal(identity, shooter.transform.rotation);
+        Assert.Equal(Quaternion.identity, shooter.transform.rotation);
         Assert.Equal(new[] { 0.05f * (199 - 121), -0.03f * (199 - 121) }, new[] { up.transform.position.y, down.transform.position.y }, new Near());
         Assert.Equal(8f, boxMax, 3);
         Assert.Equal((-50.5f, 50f), (swingMin, swingMax));
         Engine.Run(3);
         Assert.Equal(6, Tagged("bullet").Length);
     }
-
-    static readonly Quaternion identity = Quaternion.identity;
 
     class Near : System.Collections.Generic.IEqualityComparer<float>
     {
