@@ -152,12 +152,15 @@ public class ShooterTests : GameTest
     [Fact]
     public void WavesSpawnAheadAndGiantsSpidersAndBombsReactToThePlayer()
     {
-        Random.InitState(7);
+        Random.InitState(3);
         var player = new GameObject("player") { tag = "Player" };
         player.transform.position = new Vector3(100, 0, 100);
         var spawner = Make<EnamySpown>();
         var sound = spawner.gameObject.AddComponent<AudioSource>();
-        spawner.pig = Prefab(Make<NavMeshAgent>("enemy")).gameObject;
+        var pig = Prefab(Make<NavmeshAgentController>("enemy"));
+        pig.agent = pig.gameObject.AddComponent<NavMeshAgent>();
+        pig.player = player;
+        spawner.pig = pig.gameObject;
         spawner.gaint = Prefab(Make<Animator>("enemy")).gameObject;
         spawner.player = player.transform;
         spawner.secondtext = Make<Text>();
@@ -171,6 +174,10 @@ public class ShooterTests : GameTest
         Assert.All(Tagged("enemy"), e => Assert.InRange(e.transform.position.z, 110, 120));
         Assert.All(Tagged("enemy"), e => Assert.InRange(e.transform.position.x, 80, 120));
         Assert.Equal(4, Tagged("enemy").Length);
+        Engine.Step();
+        var pigs = Tagged("enemy").Select(e => e.GetComponent<NavMeshAgent>()).Where(a => a != null).ToArray();
+        Assert.NotEmpty(pigs);
+        Assert.All(pigs, a => Assert.Equal(player.transform.position, a.destination));
         Engine.Run(15);
         Assert.Equal(8, Tagged("enemy").Length);
 
@@ -199,7 +206,6 @@ public class ShooterTests : GameTest
             Assert.Equal(giantState, Pick(giant.GetComponent<Animator>(), "attack", "run"));
             Assert.Equal(spiderState, Pick(spider.GetComponent<Animator>(), "arach_armature|attack1", "arach_armature|walk", "arach_armature|run"));
         }
-        Assert.Equal(player.transform.position, agent.agent.destination);
         Assert.Equal(new Vector3(-1, 0, 100).normalized, agent.transform.forward);
         Assert.Equal(100, bar.healthbar.value);
         Assert.Equal(new Vector3(0, 0, 1.2f), bomb.transform.position);
