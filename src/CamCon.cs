@@ -30,9 +30,9 @@ public class CamCon : MonoBehaviour
             {
                 isbutton = true;
                 tx = Input.mousePosition.x;
-                tz = Input.mousePosition.z;
+                tz = Input.mousePosition.y;
             } 
-            else if ((Mathf.Abs(tx - Input.mousePosition.x) > touchDistance || Mathf.Abs(tz - Input.mousePosition.z) > touchDistance))
+            else if ((Mathf.Abs(tx - Input.mousePosition.x) > touchDistance || Mathf.Abs(tz - Input.mousePosition.y) > touchDistance))
             {
                 if (isbutton)
                 {

@@ -15,6 +15,7 @@ public class KeepFiring : MonoBehaviour
     {
         isfiring = false;
         stopfiring = true;
+        CancelInvoke("invokeFire");
     }
     void invokeFire()
     {

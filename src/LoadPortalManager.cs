@@ -28,15 +28,14 @@ public class LoadPortalManager : MonoBehaviour
     {
         // Only x and z are compared, so height does not matter; the test is a 6-by-6 square around
         // the portal, not a circle.
-        if(Mathf.Abs(player.transform.position.x - poratalpos[0].transform.position.x) < 3)
+        if(scene[0].activeSelf && Mathf.Abs(player.transform.position.x - poratalpos[0].transform.position.x) < 3)
         {
             if(Mathf.Abs(player.transform.position.z - poratalpos[0].transform.position.z) <3)
             {
                 enemydamage = 25;
                 scene[1].SetActive(true);
                 scene[0].SetActive(false);
-                // Moving the player to ppos[1] takes it off the first portal, so this block does
-                // not fire again on the next frame unless ppos[1] lies inside that square.
+                // Level 1's scene goes inactive here, so this block fires only once.
                 player.transform.position = ppos[1].transform.position;
                 portal.transform.position = poratalpos[1].transform.position;
                 level.text = "2";
@@ -44,7 +43,7 @@ public class LoadPortalManager : MonoBehaviour
             }
             
         }
-        if (Mathf.Abs(player.transform.position.x - poratalpos[1].transform.position.x) < 3)
+        if (scene[1].activeSelf && Mathf.Abs(player.transform.position.x - poratalpos[1].transform.position.x) < 3)
         {
             if (Mathf.Abs(player.transform.position.z - poratalpos[1].transform.position.z) < 3)
             {

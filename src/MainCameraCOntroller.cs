@@ -32,11 +32,9 @@ public class MainCameraCOntroller : MonoBehaviour
                 {
                     isbutton = true;
                     tx = Input.mousePosition.x;
-                    // mousePosition.z is always 0, so tz stays 0 and only tx tells whether a swipe
-                    // has started.
-                    tz = Input.mousePosition.z;
+                    tz = Input.mousePosition.y;
                 }
-                else if ((Mathf.Abs(tx - Input.mousePosition.x) > touchDistance || Mathf.Abs(tz - Input.mousePosition.z) > touchDistance))
+                else if ((Mathf.Abs(tx - Input.mousePosition.x) > touchDistance || Mathf.Abs(tz - Input.mousePosition.y) > touchDistance))
                 {
                     if (isbutton)
                     {

@@ -10,16 +10,13 @@ public class Move_down : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Switch times are absolute game times 4, 8, 12 and so on, not times since this object was
-        // made.
-        st=4;
+        // The first switch is 4 seconds after this object starts, then every 4 seconds.
+        st=Time.fixedTime+4;
     }
 
     // Update is called once per frame
     void Update()
     {
-        // If more than one switch time has passed, it flips only once per frame until it catches
-        // up.
         if(Time.fixedTime >=st){
             ms*=-1;
             st+=4;

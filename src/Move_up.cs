@@ -9,8 +9,8 @@ public class Move_up : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // The first flip is at game time 4 and then every 4 seconds.
-        st=4;
+        // The first flip is 4 seconds after this object starts, then every 4 seconds.
+        st=Time.fixedTime+4;
     }
 
     // Update is called once per frame

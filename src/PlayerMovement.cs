@@ -34,11 +34,11 @@ public class PlayerMovement : MonoBehaviour
         }
 
         if (x != 0 || z != 0){
-            Anim.SetBool("Run01", false);
-            Anim.SetBool("Ready01", true);
-        }else{
             Anim.SetBool("Run01", true);
             Anim.SetBool("Ready01", false);
+        }else{
+            Anim.SetBool("Run01", false);
+            Anim.SetBool("Ready01", true);
         }
     }
 }

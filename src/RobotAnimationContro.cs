@@ -12,8 +12,8 @@ public class RobotAnimationContro : MonoBehaviour
         anim = GetComponent<Animator>();
     }
     private void changeAnimationState(string newState){
-        // Asking for the current state again plays unarmed_idle instead. A held key therefore
-        // alternates between the move and idle every frame.
+        // Asking for the current state again plays unarmed_idle instead, so pressing the same key
+        // a second time stops the move.
         if(currentState == newState)
         {
             anim.Play("unarmed_idle");
@@ -28,18 +28,18 @@ public class RobotAnimationContro : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Keys are checked in order, so a later key held in the same frame overrides an earlier
+        // Keys are checked in order, so a later key pressed in the same frame overrides an earlier
         // one.
-        if (Input.GetKey(KeyCode.R)){
+        if (Input.GetKeyDown(KeyCode.R)){
             changeAnimationState("Run");
         }
-        if (Input.GetKey(KeyCode.F)){
+        if (Input.GetKeyDown(KeyCode.F)){
             changeAnimationState("Spinkick");
         }
-        if (Input.GetKey(KeyCode.D)){
+        if (Input.GetKeyDown(KeyCode.D)){
             changeAnimationState("DamageDown");
         }
-        if (Input.GetKey(KeyCode.I)){
+        if (Input.GetKeyDown(KeyCode.I)){
             changeAnimationState("unarmed_idle");
         }
     }

@@ -11,13 +11,13 @@ public class StartupCOntroller : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // t is absolute time, so t/2 is half of (Start time + 10), not 5 seconds after Start.
+        // t is absolute time, so half the delay is t-5, 5 seconds after Start.
         t=Time.fixedTime+10;
     }
 
     // Update is called once per frame
     void Update()
-    {    if(Time.fixedTime>(t/2)){
+    {    if(Time.fixedTime>(t-5)){
         // 5 world units per frame, with no time scaling.
         tobj.transform.Translate(5,0,0,Space.World);
     }

@@ -23,6 +23,10 @@ public class Target : MonoBehaviour
         Debug.Log("it is called");
         currentHealth -= amount;
         healthbar.SetHealth(currentHealth);
+        if (currentHealth <= 0)
+        {
+            Die();
+        }
     }
     void Die()
     {

@@ -16,9 +16,8 @@ public class bigGaintAnimController : MonoBehaviour
     void Update()
     {
 
-        // Each axis is tested on its own. Being within 5 units on x or on z alone is enough to
-        // attack.
-        if (Mathf.Abs(GameObject.FindGameObjectWithTag("Player").transform.position.x - transform.position.x) <= 5f || Mathf.Abs(GameObject.FindGameObjectWithTag("Player").transform.position.z - transform.position.z) <= 5f)
+        // Each axis is tested on its own; it attacks only within 5 units on both x and z.
+        if (Mathf.Abs(GameObject.FindGameObjectWithTag("Player").transform.position.x - transform.position.x) <= 5f && Mathf.Abs(GameObject.FindGameObjectWithTag("Player").transform.position.z - transform.position.z) <= 5f)
         {
 
             anim.SetBool("attack", true);

@@ -7,19 +7,20 @@ public class bombControler1 : MonoBehaviour
 {
     private Rigidbody rig;
     public GameObject gaint;
+    private float born;
     // Start is called before the first frame update
     void Start()
     {
         rig = GetComponent<Rigidbody>();
+        born = Time.fixedTime;
     }
 
     // Update is called once per frame
     void Update()
     {
         transform.Translate(gaint.transform.forward * 20 * Time.deltaTime, Space.World);
-        // Time.fixedTime counts from game start, not from spawn, so after 30 seconds any new bomb
-        // is destroyed at once.
-        if (Time.fixedTime > 30)
+        // Lives 30 seconds from its spawn.
+        if (Time.fixedTime - born > 30)
         {
             Destroy(this.gameObject);
         }

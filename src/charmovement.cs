@@ -65,7 +65,7 @@ public class charmovement : MonoBehaviour
         }
         if(other.tag == "coin")
         {
-            Destroy(GameObject.FindWithTag("coin"));
+            Destroy(other.gameObject);
         }
     }
     void OnTriggerExit(Collider other)
@@ -81,7 +81,7 @@ public class charmovement : MonoBehaviour
     {
         if (jump)
         {
-            controller.AddForce(camTransform.up * jumpPower);
+            controller.AddForce(Vector3.up * jumpPower);
         }
     }
 }

@@ -72,7 +72,6 @@ public class cowBoyAnimController : MonoBehaviour
         Anim.SetBool("s_walk_b", false);
         Anim.SetBool("s_to_h", false);
         Anim.SetBool("h_to_s", true);
-        Anim.SetBool("h_to_s", false);
         wepon = false;
     }
     /// <summary>
@@ -84,7 +83,6 @@ public class cowBoyAnimController : MonoBehaviour
         Anim.SetBool("walk_b", false);
         Anim.SetBool("h_to_s", false);
         Anim.SetBool("s_to_h", true);
-        Anim.SetBool("s_to_h", false);
         wepon = true;
     }
 }

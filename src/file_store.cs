@@ -110,8 +110,8 @@ public class file_store : MonoBehaviour
             createFile();
         }
         FileStream fs=new FileStream(path,FileMode.Open);
-        // ar becomes null if the file is too short or damaged.
-        ar=readArray(fs);
+        // A file too short or damaged to read leaves ar as it was.
+        ar=readArray(fs) ?? ar;
         fs.Close();
 
     }

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 public class healthWarcontroller : MonoBehaviour
@@ -7,7 +8,7 @@ public class healthWarcontroller : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        healthup();
+        StartCoroutine(healthup());
     }
 
    /// <summary>
@@ -17,11 +18,12 @@ public class healthWarcontroller : MonoBehaviour
     {
         health.fillAmount -= val;
     }
-   void healthup()
+   IEnumerator healthup()
     {
         while(health.fillAmount < 1)
         {
             health.fillAmount += 1f / waittime * Time.deltaTime;
+            yield return null;
         }
         
         health.fillAmount = 1;

@@ -19,7 +19,7 @@ public class Player : MonoBehaviour
         transform.Translate(move, Space.Self);
 
         if(z != 0){
-            transform.rotation = Quaternion.Euler(0f,x,0f);
+            transform.Rotate(0f,x,0f);
         }  
     }
     

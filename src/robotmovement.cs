@@ -24,11 +24,11 @@ public class robotmovement : MonoBehaviour
             {
                 // The step is not scaled by Time.deltaTime, so the distance per second grows with
                 // the frame rate.
-                transform.Translate(transform.forward * Sspeed );
+                transform.Translate(transform.forward * Sspeed, Space.World);
             }
             else
             {
-                transform.Translate(transform.forward * Ispeed);
+                transform.Translate(transform.forward * Ispeed, Space.World);
             }
         }
     }

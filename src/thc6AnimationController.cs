@@ -16,9 +16,9 @@ public class thc6AnimationController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Distances are checked per axis, and the first branch wins. For example, dx 10 with dz 1
-        // attacks.
-        if(Mathf.Abs(transform.position.x - target.transform.position.x) <=2f ||
+        // Distances are checked per axis: both within 2 attacks, both within 8 walks, else it runs.
+        // For example, dx 10 with dz 1 runs.
+        if(Mathf.Abs(transform.position.x - target.transform.position.x) <=2f &&
                 Mathf.Abs(transform.position.z - target.transform.position.z) <=2f){
                 Anim.SetBool("arach_armature|howl", false);
                 Anim.SetBool("arach_armature|attack1", true);
@@ -26,10 +26,8 @@ public class thc6AnimationController : MonoBehaviour
                 Anim.SetBool("arach_armature|attack3", true);
                 Anim.SetBool("arach_armature|walk", false);
                 Anim.SetBool("arach_armature|run", false);
-            }else if((Mathf.Abs(transform.position.x - target.transform.position.x) >2f &&
-                    Mathf.Abs(transform.position.x - target.transform.position.x) < 8f)||
-                    (Mathf.Abs(transform.position.z - target.transform.position.z) >2f &&
-                    Mathf.Abs(transform.position.z - target.transform.position.z) <8f)){
+            }else if(Mathf.Abs(transform.position.x - target.transform.position.x) < 8f &&
+                    Mathf.Abs(transform.position.z - target.transform.position.z) <8f){
                     Anim.SetBool("arach_armature|howl", false);
                     Anim.SetBool("arach_armature|attack1", false);
                     Anim.SetBool("arach_armature|attack2", false);

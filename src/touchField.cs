@@ -34,11 +34,11 @@ public class touchField : MonoBehaviour
             if (tx == 0f && tz == 0f){
                 isbutton = true;
                 tx = Input.mousePosition.x;
-                tz = Input.mousePosition.z;
+                tz = Input.mousePosition.y;
             }else{
                 // The view turns only after the pointer moves beyond touchDistance from the
                 // anchor.
-                if(Mathf.Abs(tx - Input.mousePosition.x) > touchDistance || Mathf.Abs(tz - Input.mousePosition.z) > touchDistance){
+                if(Mathf.Abs(tx - Input.mousePosition.x) > touchDistance || Mathf.Abs(tz - Input.mousePosition.y) > touchDistance){
                     if(isbutton){
                         camControl();
                     }

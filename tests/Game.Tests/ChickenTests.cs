@@ -204,7 +204,7 @@ public class ChickenTests : GameTest
         Assert.Equal(4, Tagged("bullet").Length);
         Assert.Equal(Quaternion.Euler(0, 0, 10 * 320 % 360).z, spinner.transform.rotation.z, 3);
         Assert.Equal(Quaternion.identity, shooter.transform.rotation);
-        Assert.Equal(new[] { 0.05f * (199 - 121), -0.03f * (199 - 121) }, new[] { up.transform.position.y, down.transform.position.y }, new Near());
+        Assert.Equal(new[] { 0.05f * (200 - 120), -0.03f * (200 - 120) }, new[] { up.transform.position.y, down.transform.position.y }, new Near());
         Assert.Equal(8f, boxMax, 3);
         Assert.Equal((-50.5f, 50f), (swingMin, swingMax));
         Engine.Run(3);

@@ -102,14 +102,16 @@ public class JoystickTests : GameTest
         Assert.Equal(new Vector3(0.95f * 2 * 0.02f, 0, -0.2f), body.velocity);
         Assert.Equal(0.64f, chain.transform.position.z + 0.2f, 4);
         Assert.True(chain.GetComponent<Animator>().GetBool("Run"));
-        Assert.True(cowboy.GetComponent<Animator>().GetBool("s_walk_f"));
+        Assert.True(cowboy.GetComponent<Animator>().GetBool("s_walk_f") && cowboy.GetComponent<Animator>().GetBool("s_to_h"));
         Assert.True(robot.Anim.GetBool("coRun") && robot.Anim.GetBool("coFire") && !robot.Anim.GetBool("run"));
         ball.Jump();
         Assert.Equal(100 * 0.02f, body.velocity.y, 4);
         ball.gameObject.SendMessage("OnTriggerExit", Make<Collider>("Water"));
         Assert.Equal((20, 500), (ball.moveSpeed, ball.jumpPower));
-        ball.gameObject.SendMessage("OnTriggerEnter", Tagged("coin")[2].GetComponent<Collider>());
+        GameObject touched = Tagged("coin")[2];
+        ball.gameObject.SendMessage("OnTriggerEnter", touched.GetComponent<Collider>());
         Engine.Step();
+        Assert.True(touched == null);
         Assert.Equal(5, Tagged("coin").Length);
 
         stick.InputDirection = new Vector3(-0.5f, 0, 0);
@@ -119,7 +121,7 @@ public class JoystickTests : GameTest
         Input.Press(KeyCode.N);
         cowboy.Human();
         Engine.Step();
-        Assert.True(cowboy.GetComponent<Animator>().GetBool("walk_b"));
+        Assert.True(cowboy.GetComponent<Animator>().GetBool("walk_b") && cowboy.GetComponent<Animator>().GetBool("h_to_s"));
         Assert.True(chainAnim.GetComponent<Animator>().GetBool("Idle"));
         Assert.True(joy.GetComponent<Animator>().GetBool("Ready"));
         Assert.Equal(Quaternion.Euler(0, 5, 0).y, joy.transform.rotation.y, 5);

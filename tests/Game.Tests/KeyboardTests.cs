@@ -15,6 +15,7 @@ public class KeyboardTests : GameTest
         var fighter = Make<fightMode>();
         (fighter.s1, fighter.s2) = (new GameObject("hand"), new GameObject("sword"));
         var mover = With<robotmovement>(fighter);
+        mover.transform.rotation = Quaternion.Euler(0, 90, 0);
         var robot = Make<RobotAnimationContro>();
         var turner = Make<RotateRobot>();
         var circle = Make<circleplayer>();
@@ -35,8 +36,8 @@ public class KeyboardTests : GameTest
         Assert.Equal(new Vector3(0, 0, 0.048f), walker.transform.position);
         Assert.True(Anim(walker).GetBool("fwalk"));
         Assert.Equal(Quaternion.Euler(0, 4, 0), stepper.transform.rotation);
-        Assert.True(Anim(stepper).GetBool("Ready01"));
-        Assert.Equal(Quaternion.Euler(0, 0.5f, 0), player.transform.rotation);
+        Assert.True(Anim(stepper).GetBool("Run01"));
+        Assert.Equal(Quaternion.Euler(0, 1, 0), player.transform.rotation);
         Assert.True(Anim(fighter).GetBool("equip_arm") && fighter.ps && fighter.s2.activeSelf && !fighter.s1.activeSelf);
         Assert.Equal(new Vector3(0, 0.1f, 0), circle.transform.position);
         Assert.Equal(new Vector3(0, 1, 0), jack.transform.position);
@@ -56,12 +57,12 @@ public class KeyboardTests : GameTest
         Assert.True(Anim(walker).GetBool("frun"));
         Assert.Equal("Run", Anim(robot).playing);
         Assert.True(Anim(fighter).GetBool("srun") && !Anim(fighter).GetBool("sidle"));
-        Assert.Equal(new Vector3(0, 0, 3), mover.transform.position);
+        Assert.Equal(new Vector3(3, 0, 0), mover.transform.position);
         Assert.Equal(Quaternion.Euler(0, -3, 0), turner.transform.rotation);
         Assert.Equal(new Vector3(-0.05f, 0.1f, 0), circle.transform.position);
         Assert.Equal(Quaternion.Euler(0, 0, 5), jack.transform.rotation);
         Assert.Equal((0, 0), (Anim(thc).GetInteger("battle"), Anim(thc).GetInteger("moving")));
         Engine.Step();
-        Assert.Equal("unarmed_idle", Anim(robot).playing);
+        Assert.Equal("Run", Anim(robot).playing);
     }
 }

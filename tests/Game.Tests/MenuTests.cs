@@ -37,7 +37,7 @@ public class MenuTests : GameTest
         Engine.Run(5f);
         Assert.Equal(0, intro.tobj.transform.position.x);
         Engine.Run(0.1f);
-        Assert.Equal(25, intro.tobj.transform.position.x);
+        Assert.Equal(20, intro.tobj.transform.position.x);
         Engine.Run(4.9f);
         Assert.False(story.gameObject.activeSelf);
         Engine.Run(0.04f);

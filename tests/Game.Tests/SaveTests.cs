@@ -25,7 +25,7 @@ public class SaveTests : GameTest
     }
 
     [Fact]
-    public void SaveChangesKeepsCoinsAndDeathsAndACutFileReadsNull()
+    public void SaveChangesKeepsCoinsAndDeathsAndACutFileLeavesThemLoaded()
     {
         file_store.ar = new[] { 4, 4, 6, 0, 0 };
         file_store.createFile();
@@ -38,10 +38,12 @@ public class SaveTests : GameTest
         string path = Path.Combine(dataPath, "player.fun");
         File.WriteAllBytes(path, File.ReadAllBytes(path)[..10]);
         file_store.load_data();
-        Assert.Null(file_store.ar);
+        Assert.Null(SavedArray());
+        Assert.Equal(new[] { 4, 4, 6, 20, 2 }, file_store.ar);
         File.WriteAllBytes(path, new byte[] { 255, 255, 255, 255 });
         file_store.load_data();
-        Assert.Null(file_store.ar);
+        Assert.Null(SavedArray());
+        Assert.Equal(new[] { 4, 4, 6, 20, 2 }, file_store.ar);
     }
 
     [Fact]

@@ -83,7 +83,6 @@ public class ShooterTests : GameTest
         Engine.Run(0.5);
         Assert.Equal(3, Shots());
         fire.pointerUp();
-        Engine.Run(0.5);
         int afterRelease = Shots();
         Engine.Run(1);
         System.Console.SetOut(new StreamWriter(System.Console.OpenStandardOutput()) { AutoFlush = true });
@@ -147,6 +146,9 @@ public class ShooterTests : GameTest
         Engine.Step();
         Assert.Equal((20, "3", false, true), (lpm.enemydamage, lpm.level.text, lpm.scene[1].activeSelf, lpm.scene[2].activeSelf));
         Assert.Equal(lpm.ppos[2].position, lpm.player.transform.position);
+        lpm.player.transform.position = new Vector3(50, 0, 20);
+        Engine.Step();
+        Assert.Equal((20, "3"), (lpm.enemydamage, lpm.level.text));
     }
 
     [Fact]
@@ -199,7 +201,7 @@ public class ShooterTests : GameTest
         bar.healthbar = Make<Slider>();
         bar.healthbar.maxValue = 100;
         string Pick(Animator a, params string[] states) => states.Single(s => a.GetBool(s));
-        foreach (var (x, z, giantState, spiderState) in new[] { (104f, 50f, "attack", "arach_armature|walk"), (150, 101, "attack", "arach_armature|attack1"), (90, 80, "run", "arach_armature|run") })
+        foreach (var (x, z, giantState, spiderState) in new[] { (104f, 50f, "run", "arach_armature|run"), (150, 101, "run", "arach_armature|run"), (105, 97, "attack", "arach_armature|walk"), (101, 99, "attack", "arach_armature|attack1") })
         {
             giant.transform.position = spider.transform.position = new Vector3(x, 0, z);
             Engine.Step();
@@ -208,11 +210,13 @@ public class ShooterTests : GameTest
         }
         Assert.Equal(new Vector3(-1, 0, 100).normalized, agent.transform.forward);
         Assert.Equal(100, bar.healthbar.value);
-        Assert.Equal(new Vector3(0, 0, 1.2f), bomb.transform.position);
+        Assert.Equal(new Vector3(0, 0, 1.6f), bomb.transform.position);
         ball.gameObject.SendMessage("OnTriggerEnter", player.AddComponent<Collider>());
         Engine.Step();
         Assert.True(ball == null && bomb != null);
         Engine.Run(5);
+        Assert.True(bomb != null);
+        Engine.Run(25);
         Assert.True(bomb == null);
     }
 }

@@ -23,7 +23,7 @@ public class ShowcaseTests : GameTest
         war.health = Make<Image>();
         war.health.fillAmount = 0.25f;
         Engine.Step();
-        Assert.Equal(1, war.health.fillAmount);
+        Assert.InRange(war.health.fillAmount, 0.25f, 0.26f);
         Assert.Equal((100, 100), (canon.target.healthbar.slider.maxValue, canon.target.healthbar.slider.value));
 
         Input.PressMouse(0);
@@ -38,6 +38,10 @@ public class ShowcaseTests : GameTest
         Input.PressMouse(0);
         Engine.Step();
         Assert.Equal(90, canon.target.currentHealth);
+        canon.target.takeDamage(90);
+        Engine.Run(230, 0.5);
+        Assert.True(canon.target == null);
+        Assert.Equal(1, war.health.fillAmount);
     }
 
     [Fact]
