@@ -59,12 +59,17 @@ public class LevelController : MonoBehaviour
         SceneManager.LoadScene(6);}
     }
     public void Level5(){
-        // Levels 5 and 6 load without saving a current level.
+        // Scenes 7 and 8 are at or past ar[2], where save_data would wrap to 3, so the current
+        // level is stored as is.
         if(ol>=7){
+        file_store.ar[0]=7;
+        file_store.savechanges();
         SceneManager.LoadScene(7);}
     }
     public void Level6(){
         if(ol>=8){
+        file_store.ar[0]=8;
+        file_store.savechanges();
         SceneManager.LoadScene(8);}
    }
 }
