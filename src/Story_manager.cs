@@ -19,7 +19,7 @@ public class Story_manager : MonoBehaviour
     {
         // The text shown in the scene is the source; the label is cleared first so it can be
         // retyped.
-        str=(msgText.text).ToString();
+        str=msgText.text;
         msgText.text=string.Empty;
         t=Time.fixedTime;
         i=0;

@@ -13,7 +13,7 @@ public class coinImmision : MonoBehaviour
         i = 0;
         // Always spawns six coins, so coinImmisionPosition needs at least six entries.
         while(i < 6){
-            coin1 = Instantiate(coin, coinImmisionPosition[i].transform.position, Quaternion.identity) as GameObject;
+            coin1 = Instantiate(coin, coinImmisionPosition[i].transform.position, Quaternion.identity);
             i ++;
         }
     }

@@ -29,7 +29,7 @@ namespace xsens{
 
 				// Angles are in degrees. The second and third are negated before building the
 				// rotation.
-				Quaternion quat = Quaternion.Euler (new Vector3 ((float)first,(float) -second,-(float)third));
+				Quaternion quat = Quaternion.Euler (new Vector3 (first, -second, -third));
 
 				// Stored with w first, unlike Unity's x, y, z, w order.
 				data[segmentId + 4] = quat.w;
