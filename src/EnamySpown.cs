@@ -42,15 +42,15 @@ public class EnamySpown : MonoBehaviour
                 // Enemies appear 10 to 20 units ahead in z and within 20 units either side in x.
                 Vector3 v = new Vector3(player.transform.position.x + Random.Range(-20f, 20f),player.transform.position.y, player.transform.position.z + Random.Range(10f, 20f));
                 // Range(1, 50) on ints gives 1 to 49, so 25 of 49 rolls give a pig and 24 a giant.
-                int ram = Random.Range(1, 50);
-                if(ram <= 25) 
+                int roll = Random.Range(1, 50);
+                if(roll <= 25) 
                 {
-                    GameObject gob = Instantiate(pig, v, Quaternion.identity);
+                    Instantiate(pig, v, Quaternion.identity);
                     pigSound.Play();
                 }else
                 {
                     gaintSound.Play();
-                    GameObject gob = Instantiate(gaint, v, Quaternion.identity);
+                    Instantiate(gaint, v, Quaternion.identity);
                 }
             }
         }
