@@ -19,7 +19,7 @@ public class Gun_manager : MonoBehaviour
     {   g=false;
         gun.SetActive(false);
         gun.transform.position=lp.position;
-        gun.transform.rotation=Quaternion.Euler(0,0,0);
+        gun.transform.rotation=Quaternion.identity;
         
     }
 
@@ -45,7 +45,7 @@ public class Gun_manager : MonoBehaviour
         {
             if(Input.GetKey(KeyCode.L)){
                 l=true;
-                gun.transform.rotation=Quaternion.Euler(0,0,0);
+                gun.transform.rotation=Quaternion.identity;
                 gun.transform.position=lp.position;
                 
             }

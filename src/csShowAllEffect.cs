@@ -8,7 +8,7 @@ public class csShowAllEffect : MonoBehaviour {
 	
 	void Start () 
 	{
-	  Instantiate(Effect[i], new Vector3(0, 0, 0),Quaternion.identity);
+	  Instantiate(Effect[i], Vector3.zero,Quaternion.identity);
 	}
 	
 	void Update () 
@@ -22,7 +22,7 @@ public class csShowAllEffect : MonoBehaviour {
 		  		i = 51;
 		  	else
 		  		i--;
-		  	Instantiate(Effect[i], new Vector3(0, 0, 0),Quaternion.identity);
+		  	Instantiate(Effect[i], Vector3.zero,Quaternion.identity);
 		  }
 		  if (Input.GetKeyDown(KeyCode.X))
 		  {
@@ -30,11 +30,11 @@ public class csShowAllEffect : MonoBehaviour {
 		  			i++;
 		  	else
 		  		i = 0;
-		  	Instantiate(Effect[i], new Vector3(0, 0, 0),Quaternion.identity);
+		  	Instantiate(Effect[i], Vector3.zero,Quaternion.identity);
 		  }
 		  if (Input.GetKeyDown(KeyCode.C))
 		  {
-		  	Instantiate(Effect[i], new Vector3(0, 0, 0),Quaternion.identity);
+		  	Instantiate(Effect[i], Vector3.zero,Quaternion.identity);
 		  }
 	}
 }

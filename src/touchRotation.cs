@@ -16,7 +16,7 @@ public class touchRotation : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
     {
         bgimage = GetComponent<Image>();
         joystickImage = transform.GetChild(0).GetComponent<Image>();
-        InputDirection = new Vector3(0, 0, 0);
+        InputDirection = Vector3.zero;
     }
 
     // Update is called once per frame
