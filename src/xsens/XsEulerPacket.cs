@@ -15,13 +15,13 @@ namespace xsens{
 		/// </summary>
 		protected override double[] parsePayload(BinaryReader br){
 			var data = new double[XsMvnPose.MvnSegmentCount * 8];
-			int segmentId = 0;
+			int offset = 0;
 			int segmentCount = 0;
 			while (segmentCount != XsMvnPose.MvnSegmentCount) {
-				data[segmentId] = convert32BitInt (br.ReadBytes (4));
-				data[segmentId + 1] = convert32BitFloat (br.ReadBytes (4)) / 100;
-				data[segmentId + 2] = convert32BitFloat (br.ReadBytes (4)) / 100;
-				data[segmentId + 3] = convert32BitFloat (br.ReadBytes (4)) / 100;
+				data[offset] = convert32BitInt (br.ReadBytes (4));
+				data[offset + 1] = convert32BitFloat (br.ReadBytes (4)) / 100;
+				data[offset + 2] = convert32BitFloat (br.ReadBytes (4)) / 100;
+				data[offset + 3] = convert32BitFloat (br.ReadBytes (4)) / 100;
 
 				var first = convert32BitFloat (br.ReadBytes (4));
 				var second = convert32BitFloat (br.ReadBytes (4));
@@ -32,13 +32,13 @@ namespace xsens{
 				Quaternion quat = Quaternion.Euler (new Vector3 (first, -second, -third));
 
 				// Stored with w first, unlike Unity's x, y, z, w order.
-				data[segmentId + 4] = quat.w;
-				data[segmentId + 5] = quat.x;
-				data[segmentId + 6] = quat.y;
-				data[segmentId + 7] = quat.z;
+				data[offset + 4] = quat.w;
+				data[offset + 5] = quat.x;
+				data[offset + 6] = quat.y;
+				data[offset + 7] = quat.z;
 					
 				segmentCount++;
-				segmentId += 8;
+				offset += 8;
 			}
 			return data;
 		}
